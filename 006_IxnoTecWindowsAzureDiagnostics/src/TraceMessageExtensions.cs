@@ -1,0 +1,16 @@
+using System;
+
+namespace IxnoTec.WindowsAzure.Diagnostics
+{
+   public static class TraceMessageExtensions
+   {
+      /// <summary>
+      /// Case-sensitive and takes only TraceLevel names or numbers. Anything else throws
+      /// ArgumentException.
+      /// </summary>
+      public static System.Diagnostics.TraceLevel Parse(this string level)
+      {
+         return (System.Diagnostics.TraceLevel) Enum.Parse(typeof (System.Diagnostics.TraceLevel), level);
+      }
+   }
+}
