@@ -16,7 +16,7 @@ namespace IxnoTec.WindowsAzure
         }
 
         [DebuggerStepThrough]
-        internal static void NotNullOrEmpty(string value, string paramName, string message)
+        public static void NotNullOrEmpty(string value, string paramName, string message)
         {
             // Empty and null are both reported as out of range, not as null.
             if (string.IsNullOrEmpty(value)) throw new ArgumentOutOfRangeException(paramName, message);

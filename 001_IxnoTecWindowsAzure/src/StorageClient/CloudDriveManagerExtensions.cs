@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using IxnoTec.WindowsAzure.Core;
 using IxnoTec.WindowsAzure.Properties;
 using IxnoTec.WindowsAzure.Utils;
 using Microsoft.WindowsAzure;

@@ -6,7 +6,7 @@ namespace IxnoTec.WindowsAzure.StorageClient
     /// <summary>
     ///     Wrap the Azure CloundQueue class
     /// </summary>
-    internal class CloudQueueWrapper : ICloudQueue
+    public class CloudQueueWrapper : ICloudQueue
     {
         private readonly CloudQueue cloudQueue;
 

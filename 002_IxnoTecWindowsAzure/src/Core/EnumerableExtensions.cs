@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using IxnoTec.WindowsAzure.Core.Properties;
+using IxnoTec.WindowsAzure.Properties;
 
 namespace IxnoTec.WindowsAzure.Core
 {

@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using Xunit;
+
+// The stand-in role environment, the crash dump record and the trace listeners are process-wide.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IxnoTec.WindowsAzure.Tests
+{
+    /// <summary>
+    /// Collects what reaches the trace listeners while it is attached.
+    /// </summary>
+    internal sealed class CollectingListener : TraceListener
+    {
+        public readonly List<string> Lines = new List<string>();
+        public readonly List<TraceEventType> Events = new List<TraceEventType>();
+
+        public CollectingListener()
+        {
+            Trace.Listeners.Add(this);
+        }
+
+        public override void Write(string message)
+        {
+            Lines.Add(message);
+        }
+
+        public override void WriteLine(string message)
+        {
+            Lines.Add(message);
+        }
+
+        public override void TraceEvent(TraceEventCache eventCache, string source, TraceEventType eventType, int id, string message)
+        {
+            Events.Add(eventType);
+            Lines.Add(message);
+        }
+
+        public override void TraceEvent(TraceEventCache eventCache, string source, TraceEventType eventType, int id, string format, params object[] args)
+        {
+            TraceEvent(eventCache, source, eventType, id, args == null ? format : string.Format(format, args));
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            Trace.Listeners.Remove(this);
+            base.Dispose(disposing);
+        }
+    }
+}
