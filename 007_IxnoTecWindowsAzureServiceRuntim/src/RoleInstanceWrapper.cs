@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-using IxnoTec.WindowsAzure;
+using IxnoTec.WindowsAzure.Core;
 using Microsoft.WindowsAzure.ServiceRuntime;
 using RoleInstance = Microsoft.WindowsAzure.ServiceRuntime.RoleInstance;
 
@@ -10,7 +10,7 @@ namespace IxnoTec.WindowsAzure.ServiceRuntime
 	/// Adapts the SDK's RoleInstance to IRoleInstance so callers can depend on the interface and be
 	/// tested without the hosting environment.
 	/// </summary>
-	internal class RoleInstanceWrapper : IRoleInstance
+	public class RoleInstanceWrapper : IRoleInstance
 	{
 		private readonly RoleInstance roleInstance;
 

@@ -1,0 +1,7 @@
+namespace IxnoTec.WindowsAzure.ServiceRuntime
+{
+	public interface IRole
+	{
+		string Name { get; }
+	}
+}
