@@ -11,7 +11,7 @@ namespace IxnoTec.WindowsAzure.StorageClient
     {
         #region ITraceError Members
 
-        public void TraceError(string message)
+        public void Error(string message)
         {
             // Trace.TraceError writes at error level to every configured trace listener.
             Trace.TraceError(message);
