@@ -9,7 +9,7 @@ namespace IxnoTec.WindowsAzure.Diagnostics
     /// <summary>
     /// Contains methods for crash dump collection configuration that wraps <see cref="Microsoft.WindowsAzure.Diagnostics.CrashDumps"/>.
     /// </summary>
-    internal class CrashDumpsWrapper : ICrashDumps
+    public class CrashDumpsWrapper : ICrashDumps
     {
         /// <summary>
         /// Checked on every call, not cached, so availability is read at the moment collection is

@@ -5,7 +5,6 @@ namespace IxnoTec.WindowsAzure.Diagnostics
     using System.Diagnostics.CodeAnalysis;
     using System.Globalization;
     using IxnoTec.WindowsAzure.Core;
-    using IxnoTec.WindowsAzure.Diagnostics.Contracts;
 
     /// <summary>
     /// Instance tracer whose level methods are each gated by the switch that TraceSwitchProvider

@@ -9,6 +9,7 @@ namespace IxnoTec.WindowsAzure.Diagnostics
     using System.Text;
 
     using IxnoTec.WindowsAzure.ServiceRuntime;
+    using Microsoft.WindowsAzure.ServiceRuntime;
 
     using Properties;
 

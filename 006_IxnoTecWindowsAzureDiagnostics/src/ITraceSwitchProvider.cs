@@ -10,6 +10,6 @@ namespace IxnoTec.WindowsAzure.Diagnostics
       /// <summary>
       /// The lookup is keyed on the Switch value of traceSwitchable.
       /// </summary>
-      System.Diagnostics.TraceSwitch GetSwitch(ITraceSwitchable traceSwitchable);
+      TraceSwitch GetSwitch(ITraceSwitchable traceSwitchable);
    }
 }

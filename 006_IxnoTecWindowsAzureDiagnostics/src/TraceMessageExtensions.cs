@@ -12,5 +12,13 @@ namespace IxnoTec.WindowsAzure.Diagnostics
       {
          return (System.Diagnostics.TraceLevel) Enum.Parse(typeof (System.Diagnostics.TraceLevel), level);
       }
+
+      /// <summary>
+      /// Takes LogLevel names in any case. Anything else throws ArgumentException.
+      /// </summary>
+      public static LogLevel ParseLogLevel(this string level)
+      {
+         return (LogLevel) Enum.Parse(typeof (LogLevel), level, true);
+      }
    }
 }

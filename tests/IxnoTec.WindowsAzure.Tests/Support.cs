@@ -48,3 +48,43 @@ namespace IxnoTec.WindowsAzure.Tests
         }
     }
 }
+
+namespace IxnoTec.WindowsAzure.Tests
+{
+    using System;
+    using IxnoTec.WindowsAzure.Diagnostics;
+    using Microsoft.WindowsAzure.ServiceRuntime;
+
+    /// <summary>
+    /// Gives each test an available stand-in role environment with no settings, and clears it after.
+    /// </summary>
+    public abstract class RoleEnvironmentTestBase : IDisposable
+    {
+        protected RoleEnvironmentTestBase()
+        {
+            RoleEnvironment.IsAvailable = true;
+            RoleEnvironment.ConfigurationSettings.Clear();
+        }
+
+        protected static void DefaultSetting(string value)
+        {
+            RoleEnvironment.ConfigurationSettings[WindowsAzureTraceSwitchProvider.DefaultTraceSwitchKey] = value;
+        }
+
+        protected static void Setting(int index, string value)
+        {
+            RoleEnvironment.ConfigurationSettings[WindowsAzureTraceSwitchProvider.TraceSwitchKey(index)] = value;
+        }
+
+        protected static void RaiseSettingChanging(string configurationSettingName)
+        {
+            RoleEnvironment.RaiseChanging(new RoleEnvironmentConfigurationSettingChange(configurationSettingName));
+        }
+
+        public void Dispose()
+        {
+            RoleEnvironment.IsAvailable = false;
+            RoleEnvironment.ConfigurationSettings.Clear();
+        }
+    }
+}

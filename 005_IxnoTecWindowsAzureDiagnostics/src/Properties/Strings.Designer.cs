@@ -79,6 +79,15 @@ namespace IxnoTec.WindowsAzure.Diagnostics.Properties {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Expected a real trace message..
+        /// </summary>
+        internal static string ExpectedARealTraceMessage {
+            get {
+                return ResourceManager.GetString("ExpectedARealTraceMessage", _resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Expected trace data format as [switch or S]:switch_name|[description or D]:trace_description|[loglevel or L]:loglevel (or level).
         /// </summary>
         internal static string ExpectedTraceDataFormat {
@@ -129,6 +138,15 @@ namespace IxnoTec.WindowsAzure.Diagnostics.Properties {
         internal static string IAmAVerboseTraceSwitch {
             get {
                 return ResourceManager.GetString("IAmAVerboseTraceSwitch", _resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The trace message string cannot be null or empty..
+        /// </summary>
+        internal static string NullOrEmptyTraceMessageString {
+            get {
+                return ResourceManager.GetString("NullOrEmptyTraceMessageString", _resourceCulture);
             }
         }
         
