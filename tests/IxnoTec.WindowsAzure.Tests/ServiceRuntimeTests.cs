@@ -8,41 +8,33 @@ using Xunit;
 
 namespace IxnoTec.WindowsAzure.Tests
 {
-    public class ServiceRuntimeTests
+    public class ServiceRuntimeTests : RoleEnvironmentTestBase
     {
         [Fact]
         public void RoleEnvironmentWrapperReadsSettingsAndPassesChangingOn()
         {
-            RoleEnvironment.IsAvailable = true;
             RoleEnvironment.ConfigurationSettings["Setting"] = "value";
             var roleEnvironment = new RoleEnvironmentWrapper();
             string value;
-            try
-            {
-                Assert.True(roleEnvironment.IsAvailable);
-                Assert.True(roleEnvironment.TryGetConfigurationSettingValue("Setting", out value));
-                Assert.Equal("value", value);
-                Assert.False(roleEnvironment.TryGetConfigurationSettingValue("Missing", out value));
-                Assert.Null(value);
 
-                var changed = new List<string>();
-                System.EventHandler<RoleEnvironmentChangingEventArgs> handler = (sender, e) =>
-                    changed.Add(((RoleEnvironmentConfigurationSettingChange)e.Changes[0]).ConfigurationSettingName);
-                roleEnvironment.Changing += handler;
-                RoleEnvironment.RaiseChanging(new RoleEnvironmentConfigurationSettingChange("Setting"));
-                roleEnvironment.Changing -= handler;
-                RoleEnvironment.RaiseChanging(new RoleEnvironmentConfigurationSettingChange("Other"));
-                Assert.Equal(new[] { "Setting" }, changed);
+            Assert.True(roleEnvironment.IsAvailable);
+            Assert.True(roleEnvironment.TryGetConfigurationSettingValue("Setting", out value));
+            Assert.Equal("value", value);
+            Assert.False(roleEnvironment.TryGetConfigurationSettingValue("Missing", out value));
+            Assert.Null(value);
 
-                RoleEnvironment.IsAvailable = false;
-                Assert.False(roleEnvironment.IsAvailable);
-                Assert.False(roleEnvironment.TryGetConfigurationSettingValue("Setting", out value));
-            }
-            finally
-            {
-                RoleEnvironment.IsAvailable = false;
-                RoleEnvironment.ConfigurationSettings.Clear();
-            }
+            var changed = new List<string>();
+            System.EventHandler<RoleEnvironmentChangingEventArgs> handler = (sender, e) =>
+                changed.Add(((RoleEnvironmentConfigurationSettingChange)e.Changes[0]).ConfigurationSettingName);
+            roleEnvironment.Changing += handler;
+            RoleEnvironment.RaiseChanging(new RoleEnvironmentConfigurationSettingChange("Setting"));
+            roleEnvironment.Changing -= handler;
+            RoleEnvironment.RaiseChanging(new RoleEnvironmentConfigurationSettingChange("Other"));
+            Assert.Equal(new[] { "Setting" }, changed);
+
+            RoleEnvironment.IsAvailable = false;
+            Assert.False(roleEnvironment.IsAvailable);
+            Assert.False(roleEnvironment.TryGetConfigurationSettingValue("Setting", out value));
         }
 
         [Fact]

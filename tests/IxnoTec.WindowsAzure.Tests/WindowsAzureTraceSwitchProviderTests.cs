@@ -32,7 +32,6 @@ namespace IxnoTec.WindowsAzure.Tests
                 Assert.Equal(LogLevel.Verbose, Resolve(provider, "Anything").Level);
                 Assert.Equal("*", Resolve(provider, "Anything").DisplayName);
             }
-
         }
 
         [Fact]
