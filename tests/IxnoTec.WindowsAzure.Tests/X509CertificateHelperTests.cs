@@ -44,7 +44,9 @@ namespace IxnoTec.WindowsAzure.Tests
             var encrypted = X509CertificateHelper.Encrypt(plain, true, publicOnly);
 
             Assert.NotEqual(plain, encrypted);
-            Assert.Equal(plain, X509CertificateHelper.Decrypt(encrypted, true, LoadPfx()));
+            var certificate = LoadPfx();
+            Assert.Equal(plain, X509CertificateHelper.Decrypt(encrypted, true, certificate));
+            Assert.Equal(plain, X509CertificateHelper.Decrypt(encrypted, true, certificate));
             Assert.Throws<ArgumentNullException>(() => X509CertificateHelper.Encrypt(null, true, publicOnly));
             Assert.Throws<ArgumentNullException>(() => X509CertificateHelper.Decrypt(encrypted, true, null));
         }

@@ -63,10 +63,8 @@ namespace IxnoTec.WindowsAzure.Core
 			}
 			// This casts the private key to RSACryptoServiceProvider, so it throws if the
 			// certificate has no private key or uses another key type.
-			using (var rsaCryptoService = (RSACryptoServiceProvider)certificate.PrivateKey)
-			{
-				return rsaCryptoService.Decrypt(encryptedData, optimalAsymmetricEncryptionPadding);
-			}
+			var rsaCryptoService = (RSACryptoServiceProvider)certificate.PrivateKey;
+			return rsaCryptoService.Decrypt(encryptedData, optimalAsymmetricEncryptionPadding);
 		}
 
 		public static string GetPublicKey(X509Certificate2 certificate)
