@@ -57,6 +57,8 @@ namespace IxnoTec.WindowsAzure.Tests
             Assert.Same(container, container.Append(""));
 
             Assert.Equal("c/b.vhd", new Uri("http://host/account/c/b.vhd").GetFileName(container));
+            Assert.Equal("c/b.vhd", new Uri("http://host/c/b.vhd").GetFileName(new Uri("http://host/")));
+            Assert.Equal("x/account/b.vhd", new Uri("http://host/account/x/account/b.vhd").GetFileName(container));
             Assert.Throws<ArgumentNullException>(() => ((Uri)null).GetFileName(container));
 
             var key = new Uri("http://host/a b?x=1").ExtractUniqueUrlSafeKeyFromUri();

@@ -55,8 +55,11 @@ namespace IxnoTec.WindowsAzure.Core
 				throw new ArgumentNullException("parentFolderUri");
 			}
 
-			// Every occurrence of the parent path is removed, not just a leading one.
-			var diffPath = uri.AbsolutePath.Replace(parentFolderUri.AbsolutePath, String.Empty);
+			// Only a leading parent path is removed, so a root parent or a repeat deeper in the path
+			// keeps the slashes and names that follow it.
+			var diffPath = uri.AbsolutePath.StartsWith(parentFolderUri.AbsolutePath, StringComparison.Ordinal)
+				? uri.AbsolutePath.Substring(parentFolderUri.AbsolutePath.Length)
+				: uri.AbsolutePath;
 			return diffPath.Trim(Slash);
 		}
 	}
