@@ -1,6 +1,7 @@
 // Stand-in for the Windows Azure role host (Microsoft.WindowsAzure.ServiceRuntime). There is no
 // fabric behind it: the hosting code sets whether a role environment is available, its
-// configuration settings and its current instance, and raises Changing with the given changes.
+// configuration settings and its current instance, and changes a setting as the host does:
+// Changing is raised while the old value is in place, then the value is set and Changed is raised.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -36,12 +37,22 @@ namespace Microsoft.WindowsAzure.ServiceRuntime
             return value;
         }
 
-        public static void RaiseChanging(params RoleEnvironmentChange[] changes)
+        public static event EventHandler<RoleEnvironmentChangedEventArgs> Changed;
+
+        public static void ChangeConfigurationSetting(string configurationSettingName, string value)
         {
-            var handler = Changing;
-            if (handler != null)
+            var changes = new RoleEnvironmentChange[] { new RoleEnvironmentConfigurationSettingChange(configurationSettingName) };
+            var changing = Changing;
+            if (changing != null)
             {
-                handler(null, new RoleEnvironmentChangingEventArgs(changes));
+                changing(null, new RoleEnvironmentChangingEventArgs(changes));
+            }
+
+            settings[configurationSettingName] = value;
+            var changed = Changed;
+            if (changed != null)
+            {
+                changed(null, new RoleEnvironmentChangedEventArgs(changes));
             }
         }
     }
@@ -54,6 +65,16 @@ namespace Microsoft.WindowsAzure.ServiceRuntime
     public class RoleEnvironmentChangingEventArgs : EventArgs
     {
         public RoleEnvironmentChangingEventArgs(IList<RoleEnvironmentChange> changes)
+        {
+            Changes = new ReadOnlyCollection<RoleEnvironmentChange>(changes);
+        }
+
+        public ReadOnlyCollection<RoleEnvironmentChange> Changes { get; private set; }
+    }
+
+    public class RoleEnvironmentChangedEventArgs : EventArgs
+    {
+        public RoleEnvironmentChangedEventArgs(IList<RoleEnvironmentChange> changes)
         {
             Changes = new ReadOnlyCollection<RoleEnvironmentChange>(changes);
         }

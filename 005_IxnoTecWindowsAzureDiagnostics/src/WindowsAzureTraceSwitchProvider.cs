@@ -62,6 +62,10 @@ namespace IxnoTec.WindowsAzure.Diagnostics
         /// "*" default, stored under ".*?".
         /// </summary>
         private IDictionary<string, TraceSwitch> configuredPatterns;
+        /// <summary>
+        /// Guards the switches, so lookups and reloads on several threads do not race.
+        /// </summary>
+        private readonly object syncRoot = new object();
         private bool disposed;
 
         /// <summary>
@@ -90,10 +94,10 @@ namespace IxnoTec.WindowsAzure.Diagnostics
         /// <param name="level">The default <see cref="LogLevel"/> if none is specified in Windows Azure Configuration.</param>
         public WindowsAzureTraceSwitchProvider(IRoleEnvironment roleEnvironment, LogLevel level)
         {
-            // The property is set before the Changing subscription and the reset, because both use
+            // The property is set before the Changed subscription and the reset, because both use
             // it. A null roleEnvironment fails at the subscription with a NullReferenceException.
             this.RoleEnvironment = roleEnvironment;
-            this.RoleEnvironment.Changing += this.RoleEnvironmentChangingHandler;
+            this.RoleEnvironment.Changed += this.RoleEnvironmentChangedHandler;
             this.ResetTraceSwitches(level);
         }
 
@@ -147,30 +151,32 @@ namespace IxnoTec.WindowsAzure.Diagnostics
             Assumes.NotNull(traceSwitchable, "traceSwitchable");
 
             TraceSwitch traceSwitch;
-            // Exact names, whether configured or resolved earlier, are answered from the cache
-            // without running any regex.
-            if (this.traceSwitches.TryGetValue(traceSwitchable.Switch, out traceSwitch))
+            lock (this.syncRoot)
             {
-                return traceSwitch;
+                // Exact names, whether configured or resolved earlier, are answered from the cache
+                // without running any regex.
+                if (this.traceSwitches.TryGetValue(traceSwitchable.Switch, out traceSwitch))
+                {
+                    return traceSwitch;
+                }
+
+                // Patterns are unanchored, so "Foo" also matches "MyFoo.Bar". Among all matches, the
+                // one with the longest name wins, as the most specific. The "*" default always
+                // matches, so the fallback below is reached only if patterns are empty.
+                traceSwitch = this.configuredPatterns
+                    .Where(kvp => System.Text.RegularExpressions.Regex.IsMatch(traceSwitchable.Switch, kvp.Key))
+                    .Select(kvp => kvp.Value)
+                    .OrderByDescending(ts => ts.DisplayName.Length)
+                    .FirstOrDefault();
+
+                if (traceSwitch == null)
+                {
+                    traceSwitch = this.defaultTraceSwitch;
+                }
+
+                // The lock makes the check above and this Add one step, so no name is added twice.
+                this.traceSwitches.Add(traceSwitchable.Switch, traceSwitch);
             }
-
-            // Patterns are unanchored, so "Foo" also matches "MyFoo.Bar". Among all matches, the
-            // one with the highest Level wins, not the most specific. The "*" default always
-            // matches, so the fallback below is reached only if patterns are empty.
-            traceSwitch = this.configuredPatterns
-                .Where(kvp => System.Text.RegularExpressions.Regex.IsMatch(traceSwitchable.Switch, kvp.Key))
-                .Select(kvp => kvp.Value)
-                .OrderByDescending(ts => ts.Level)
-                .FirstOrDefault();
-
-            if (traceSwitch == null)
-            {
-                traceSwitch = this.defaultTraceSwitch;
-            }
-
-            // Add throws if the name is already present. Concurrent first calls for the same name
-            // can race, since the dictionary is not synchronized.
-            this.traceSwitches.Add(traceSwitchable.Switch, traceSwitch);
 
             return traceSwitch;
         }
@@ -304,35 +310,36 @@ namespace IxnoTec.WindowsAzure.Diagnostics
         /// <param name="traceLevel">The default <see cref="LogLevel"/> if none is specified.</param>
         internal void ResetTraceSwitches(LogLevel traceLevel)
         {
-            this.defaultTraceLevel = traceLevel;
-            this.configuredPatterns = new Dictionary<string, TraceSwitch>();
-            this.traceSwitches = new Dictionary<string, TraceSwitch>();
-
-            // A temporary Off switch is installed so that anything that resolves a switch while
-            // configuration is being read sees tracing off, not a null default.
-            this.defaultTraceSwitch = new TraceSwitch(TraceSwitchWildcard.ToString(CultureInfo.InvariantCulture), Strings.TemporaryDefaultTraceSwitch, LogLevel.Off);
-
-            // Configuration is read before the new state is built. A parse failure throws out of
-            // here, leaving the fresh, nearly empty dictionaries and the Off switch in place.
+            // Configuration is read before the current switches are discarded. A parse failure
+            // throws out of here and leaves the switches in place.
             var defaultSwitch = this.GetDefaultTraceSwitch(traceLevel);
             var traceSwitchSettings = this.GetConfiguredTraceSwitches();
 
-            // Whatever name the default setting declares, the default is always re-registered
-            // under "*" so it matches every switch name.
-            this.defaultTraceSwitch = new TraceSwitch(TraceSwitchWildcard.ToString(CultureInfo.InvariantCulture), defaultSwitch.Description, defaultSwitch.Level);
-
-            this.configuredPatterns.Clear();
-            this.configuredPatterns.Add(CleanRegexPattern(this.defaultTraceSwitch.DisplayName), this.defaultTraceSwitch);
-
-            this.traceSwitches.Clear();
-
-            foreach (var ts in traceSwitchSettings)
+            // The switches are replaced under the lock GetSwitch takes, so no lookup sees them
+            // half built.
+            lock (this.syncRoot)
             {
-                // Add throws on duplicates. This happens if two indexed settings share a switch
-                // name, or if a configured switch is named "*", which collides with the default's
-                // pattern.
-                this.configuredPatterns.Add(CleanRegexPattern(ts.DisplayName), ts);
-                this.traceSwitches.Add(ts.DisplayName, ts);
+                this.defaultTraceLevel = traceLevel;
+                this.configuredPatterns = new Dictionary<string, TraceSwitch>();
+                this.traceSwitches = new Dictionary<string, TraceSwitch>();
+
+                // Whatever name the default setting declares, the default is always re-registered
+                // under "*" so it matches every switch name.
+                this.defaultTraceSwitch = new TraceSwitch(TraceSwitchWildcard.ToString(CultureInfo.InvariantCulture), defaultSwitch.Description, defaultSwitch.Level);
+
+                this.configuredPatterns.Clear();
+                this.configuredPatterns.Add(CleanRegexPattern(this.defaultTraceSwitch.DisplayName), this.defaultTraceSwitch);
+
+                this.traceSwitches.Clear();
+
+                foreach (var ts in traceSwitchSettings)
+                {
+                    // Add throws on duplicates. This happens if two indexed settings share a switch
+                    // name, or if a configured switch is named "*", which collides with the default's
+                    // pattern.
+                    this.configuredPatterns.Add(CleanRegexPattern(ts.DisplayName), ts);
+                    this.traceSwitches.Add(ts.DisplayName, ts);
+                }
             }
         }
 
@@ -355,7 +362,8 @@ namespace IxnoTec.WindowsAzure.Diagnostics
                 // System.Diagnostics.Trace, bypassing the switches being built.
                 System.Diagnostics.Trace.WriteLine(string.Format(CultureInfo.CurrentCulture, Strings.FoundATraceSetting, t), LogLevel.Off.ToString());
 
-                // A malformed setting throws here and aborts the whole reset.
+                // A malformed setting throws here and aborts the whole reset, before any switch is
+                // replaced.
                 var ts = GetTraceSwitch(t);
 
                 traceSwitches.Add(ts);
@@ -399,11 +407,11 @@ namespace IxnoTec.WindowsAzure.Diagnostics
         }
 
         /// <summary>
-        /// Resets the trace switches when a trace switch configuration setting is changing.
+        /// Resets the trace switches when a trace switch configuration setting has changed.
         /// </summary>
         /// <param name="sender">Object calling the event which this handler is subscribed to.</param>
-        /// <param name="e">The <see cref="RoleEnvironmentChangingEventArgs"/> instance containing the event data.</param>
-        internal void RoleEnvironmentChangingHandler(object sender, RoleEnvironmentChangingEventArgs e)
+        /// <param name="e">The <see cref="RoleEnvironmentChangedEventArgs"/> instance containing the event data.</param>
+        internal void RoleEnvironmentChangedHandler(object sender, RoleEnvironmentChangedEventArgs e)
         {
             // Only changes to settings whose names start with TraceSwitchKeyBase trigger a
             // rebuild. Other setting and topology changes are ignored.
@@ -435,7 +443,7 @@ namespace IxnoTec.WindowsAzure.Diagnostics
             {
                 // Unsubscribing stops the role environment from calling into a disposed provider
                 // and from keeping it alive through the event.
-                this.RoleEnvironment.Changing -= this.RoleEnvironmentChangingHandler;
+                this.RoleEnvironment.Changed -= this.RoleEnvironmentChangedHandler;
             }
 
             this.disposed = true;

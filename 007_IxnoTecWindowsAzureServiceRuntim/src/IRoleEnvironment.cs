@@ -17,5 +17,10 @@ namespace IxnoTec.WindowsAzure.ServiceRuntime
 		bool TryGetConfigurationSettingValue(string configurationSettingName, out string settingValue);
 
 		event EventHandler<RoleEnvironmentChangingEventArgs> Changing;
+
+		/// <summary>
+		/// Raised after the changes apply, so handlers read the new setting values.
+		/// </summary>
+		event EventHandler<RoleEnvironmentChangedEventArgs> Changed;
 	}
 }

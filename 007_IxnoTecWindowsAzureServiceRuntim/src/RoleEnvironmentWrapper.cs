@@ -37,5 +37,11 @@ namespace IxnoTec.WindowsAzure.ServiceRuntime
 			add { RoleEnvironment.Changing += value; }
 			remove { RoleEnvironment.Changing -= value; }
 		}
+
+		public event EventHandler<RoleEnvironmentChangedEventArgs> Changed
+		{
+			add { RoleEnvironment.Changed += value; }
+			remove { RoleEnvironment.Changed -= value; }
+		}
 	}
 }

@@ -27,9 +27,9 @@ namespace IxnoTec.WindowsAzure.Tests
             System.EventHandler<RoleEnvironmentChangingEventArgs> handler = (sender, e) =>
                 changed.Add(((RoleEnvironmentConfigurationSettingChange)e.Changes[0]).ConfigurationSettingName);
             roleEnvironment.Changing += handler;
-            RoleEnvironment.RaiseChanging(new RoleEnvironmentConfigurationSettingChange("Setting"));
+            RoleEnvironment.ChangeConfigurationSetting("Setting", "new value");
             roleEnvironment.Changing -= handler;
-            RoleEnvironment.RaiseChanging(new RoleEnvironmentConfigurationSettingChange("Other"));
+            RoleEnvironment.ChangeConfigurationSetting("Other", "value");
             Assert.Equal(new[] { "Setting" }, changed);
 
             RoleEnvironment.IsAvailable = false;

@@ -76,9 +76,9 @@ namespace IxnoTec.WindowsAzure.Tests
             RoleEnvironment.ConfigurationSettings[WindowsAzureTraceSwitchProvider.TraceSwitchKey(index)] = value;
         }
 
-        protected static void RaiseSettingChanging(string configurationSettingName)
+        protected static void ChangeSetting(string configurationSettingName, string value)
         {
-            RoleEnvironment.RaiseChanging(new RoleEnvironmentConfigurationSettingChange(configurationSettingName));
+            RoleEnvironment.ChangeConfigurationSetting(configurationSettingName, value);
         }
 
         public void Dispose()

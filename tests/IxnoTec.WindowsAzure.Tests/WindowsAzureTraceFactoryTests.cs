@@ -48,8 +48,7 @@ namespace IxnoTec.WindowsAzure.Tests
             ITrace trace = factory.Create("Orders");
 
             factory.Dispose();
-            Setting(0, "Orders|Verbose");
-            RaiseSettingChanging(WindowsAzureTraceSwitchProvider.TraceSwitchKey(0));
+            ChangeSetting(WindowsAzureTraceSwitchProvider.TraceSwitchKey(0), "Orders|Verbose");
 
             Assert.False(trace.VerboseEnabled);
         }

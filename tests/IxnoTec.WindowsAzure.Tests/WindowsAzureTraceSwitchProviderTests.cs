@@ -51,17 +51,19 @@ namespace IxnoTec.WindowsAzure.Tests
         }
 
         [Fact]
-        public void MostVerboseMatchingPatternWinsAndExactNamesBeatPatterns()
+        public void MostSpecificMatchingPatternWinsAndExactNamesBeatPatterns()
         {
-            Setting(0, "A.*|Warning");
-            Setting(1, "A.B.*|Information");
+            DefaultSetting("Verbose");
+            Setting(0, "A.*|Information");
+            Setting(1, "A.B.*|Warning");
             Setting(2, "A.B.C|Error");
 
             using (var provider = new WindowsAzureTraceSwitchProvider(new RoleEnvironmentWrapper(), LogLevel.Critical))
             {
-                Assert.Equal(LogLevel.Information, Resolve(provider, "A.B.D").Level);
-                Assert.Equal(LogLevel.Warning, Resolve(provider, "A.X").Level);
+                Assert.Equal(LogLevel.Warning, Resolve(provider, "A.B.D").Level);
+                Assert.Equal(LogLevel.Information, Resolve(provider, "A.X").Level);
                 Assert.Equal(LogLevel.Error, Resolve(provider, "A.B.C").Level);
+                Assert.Equal(LogLevel.Verbose, Resolve(provider, "Z").Level);
             }
         }
 
@@ -94,20 +96,34 @@ namespace IxnoTec.WindowsAzure.Tests
         }
 
         [Fact]
-        public void ChangingATraceSwitchSettingReloads()
+        public void ChangingATraceSwitchSettingReloadsTheNewValues()
         {
             Setting(0, "A|Error");
 
             using (var provider = new WindowsAzureTraceSwitchProvider(new RoleEnvironmentWrapper(), LogLevel.Error))
             {
                 Assert.Equal(LogLevel.Error, Resolve(provider, "A").Level);
+                // Stored without a change, so only a reload shows it.
                 Setting(0, "A|Verbose");
 
-                RaiseSettingChanging("SomeOtherSetting");
+                ChangeSetting("SomeOtherSetting", "value");
                 Assert.Equal(LogLevel.Error, Resolve(provider, "A").Level);
 
-                RaiseSettingChanging(WindowsAzureTraceSwitchProvider.TraceSwitchKey(0));
-                Assert.Equal(LogLevel.Verbose, Resolve(provider, "A").Level);
+                ChangeSetting(WindowsAzureTraceSwitchProvider.TraceSwitchKey(0), "A|Information");
+                Assert.Equal(LogLevel.Information, Resolve(provider, "A").Level);
+
+                // A malformed change throws and keeps the switches that were in place.
+                Assert.Throws<ArgumentException>(() => ChangeSetting(WindowsAzureTraceSwitchProvider.TraceSwitchKey(1), "B"));
+                Assert.Equal(LogLevel.Information, Resolve(provider, "A").Level);
+            }
+        }
+
+        [Fact]
+        public void ConcurrentLookupsOfNewNamesDoNotFail()
+        {
+            using (var provider = new WindowsAzureTraceSwitchProvider(new RoleEnvironmentWrapper(), LogLevel.Error))
+            {
+                System.Threading.Tasks.Parallel.For(0, 20000, i => Resolve(provider, "N" + (i % 5000)));
             }
         }
     }

@@ -36,6 +36,7 @@ namespace IxnoTec.WindowsAzure.Diagnostics
         private TraceLevel defaultTraceLevel;
         private IDictionary<string, TraceSwitch> traceSwitches;
         private IDictionary<string, TraceSwitch> configuredPatterns;
+        private readonly object syncRoot = new object();
         internal IRoleEnvironment RoleEnvironment;
 
         /// <summary>
@@ -63,7 +64,7 @@ namespace IxnoTec.WindowsAzure.Diagnostics
         }
 
         /// <summary>
-        /// Subscribes to the Changing event only on the first call, so later reloads from the
+        /// Subscribes to the Changed event only on the first call, so later reloads from the
         /// handler never add a second subscription. The passed environment is used only on that
         /// first call.
         /// </summary>
@@ -72,43 +73,43 @@ namespace IxnoTec.WindowsAzure.Diagnostics
             if (RoleEnvironment == null)
             {
                 RoleEnvironment = roleEnvironment ?? new ServiceRuntime.RoleEnvironment.WrappedRoleEnvironment();
-                RoleEnvironment.Changing += new EventHandler<Microsoft.WindowsAzure.ServiceRuntime.RoleEnvironmentChangingEventArgs>(RoleEnvironmentChangingHandler);
+                RoleEnvironment.Changed += new EventHandler<Microsoft.WindowsAzure.ServiceRuntime.RoleEnvironmentChangedEventArgs>(RoleEnvironmentChangedHandler);
             }
 
-            this.defaultTraceLevel = defaultTraceLevel;
-            configuredPatterns = new Dictionary<string, TraceSwitch>();
-            this.traceSwitches = new Dictionary<string, TraceSwitch>();
-            // A Verbose placeholder stays in place while the configuration is read, so tracing
-            // during the reload is not left without a switch.
-            this.defaultTraceSwitch = new TraceSwitch(
-                TraceSwitchWildCard.ToString(),
-                "Temporary default trace switch.",
-                TraceLevel.Verbose.ToString());
-
+            // The configuration is read before the switches are replaced, so a malformed setting
+            // throws here and leaves them in place.
             var defaultTraceSwitch = GetDefaultTraceSwitch(defaultTraceLevel);
             var traceSwitches = GetConfiguredTraceSwitches();
 
-            // Set default indiscriminate TraceSwitch
-
-            this.defaultTraceSwitch = new TraceSwitch(
-                TraceSwitchWildCard.ToString(),
-                defaultTraceSwitch.Description,
-                defaultTraceSwitch.Level.ToString());
-
-            // The default pattern "*" turns into ".*?", which matches every name. This way every
-            // lookup matches at least one pattern.
-            configuredPatterns.Clear();
-            configuredPatterns.Add(
-                CleanRegexPattern(this.defaultTraceSwitch.DisplayName),
-                this.defaultTraceSwitch);
-
-            this.traceSwitches.Clear();
-            // A duplicate display name, or two names that produce the same pattern, makes Add
-            // throw and cuts the reload short.
-            foreach (var ts in traceSwitches)
+            // The switches are replaced under the lock GetSwitch takes.
+            lock (syncRoot)
             {
-                configuredPatterns.Add(CleanRegexPattern(ts.DisplayName), ts);
-                this.traceSwitches.Add(ts.DisplayName, ts);
+                this.defaultTraceLevel = defaultTraceLevel;
+                configuredPatterns = new Dictionary<string, TraceSwitch>();
+                this.traceSwitches = new Dictionary<string, TraceSwitch>();
+
+                // Set default indiscriminate TraceSwitch
+
+                this.defaultTraceSwitch = new TraceSwitch(
+                    TraceSwitchWildCard.ToString(),
+                    defaultTraceSwitch.Description,
+                    defaultTraceSwitch.Level.ToString());
+
+                // The default pattern "*" turns into ".*?", which matches every name. This way every
+                // lookup matches at least one pattern.
+                configuredPatterns.Clear();
+                configuredPatterns.Add(
+                    CleanRegexPattern(this.defaultTraceSwitch.DisplayName),
+                    this.defaultTraceSwitch);
+
+                this.traceSwitches.Clear();
+                // A duplicate display name, or two names that produce the same pattern, makes Add
+                // throw and cuts the reload short.
+                foreach (var ts in traceSwitches)
+                {
+                    configuredPatterns.Add(CleanRegexPattern(ts.DisplayName), ts);
+                    this.traceSwitches.Add(ts.DisplayName, ts);
+                }
             }
         }
 
@@ -229,7 +230,7 @@ namespace IxnoTec.WindowsAzure.Diagnostics
         /// Reloads only when a changed setting name starts with the switch prefix, and keeps the
         /// default level from the last reset.
         /// </summary>
-        internal void RoleEnvironmentChangingHandler(object sender, Microsoft.WindowsAzure.ServiceRuntime.RoleEnvironmentChangingEventArgs e)
+        internal void RoleEnvironmentChangedHandler(object sender, Microsoft.WindowsAzure.ServiceRuntime.RoleEnvironmentChangedEventArgs e)
         {
             if (
                 e.Changes
@@ -243,7 +244,7 @@ namespace IxnoTec.WindowsAzure.Diagnostics
 
         public void Dispose()
         {
-            RoleEnvironment.Changing -= new EventHandler<Microsoft.WindowsAzure.ServiceRuntime.RoleEnvironmentChangingEventArgs>(RoleEnvironmentChangingHandler);
+            RoleEnvironment.Changed -= new EventHandler<Microsoft.WindowsAzure.ServiceRuntime.RoleEnvironmentChangedEventArgs>(RoleEnvironmentChangedHandler);
         }
 
         /// <summary>
@@ -255,31 +256,35 @@ namespace IxnoTec.WindowsAzure.Diagnostics
         /// </param>
         public TraceSwitch GetSwitch(ITraceSwitchable traceSwitchable)
         {
-            // quick cached response check for previously used trace switches
-            if (traceSwitches.ContainsKey(traceSwitchable.Switch))
+            lock (syncRoot)
             {
-                return traceSwitches[traceSwitchable.Switch];
+                // quick cached response check for previously used trace switches
+                if (traceSwitches.ContainsKey(traceSwitchable.Switch))
+                {
+                    return traceSwitches[traceSwitchable.Switch];
+                }
+
+                // if not previously queried/returned switch, attempt to match against the configured
+                // patterns; the longest, most specific name wins
+                var tmpTraceSwitch =
+                    (from kvp in configuredPatterns
+                     where Regex.IsMatch(traceSwitchable.Switch, kvp.Key)
+                     select kvp.Value)
+                    .OrderByDescending(ts => ts.DisplayName.Length)
+                    .FirstOrDefault();
+
+                if (tmpTraceSwitch == null)
+                {
+                    // assign default switch
+                    tmpTraceSwitch = defaultTraceSwitch;
+                }
+
+                // cached recently queried switch/level
+                traceSwitches.Add(traceSwitchable.Switch, tmpTraceSwitch);
+
+                // return accurate switch mapping
+                return tmpTraceSwitch;
             }
-
-            // if not previously queried/returned switch, attempt to match against the configured patterns
-            var tmpTraceSwitch =
-                (from kvp in configuredPatterns
-                 where Regex.IsMatch(traceSwitchable.Switch, kvp.Key)
-                 select kvp.Value)
-                .OrderByDescending(ts => ts.Level)
-                .FirstOrDefault();
-
-            if (tmpTraceSwitch == null)
-            {
-                // assign default switch
-                tmpTraceSwitch = defaultTraceSwitch;
-            }
-
-            // cached recently queried switch/level
-            traceSwitches.Add(traceSwitchable.Switch, tmpTraceSwitch);
-
-            // return accurate switch mapping
-            return tmpTraceSwitch;
         }
 
         /// <summary>
