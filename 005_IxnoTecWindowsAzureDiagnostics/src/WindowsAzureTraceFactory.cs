@@ -150,9 +150,8 @@ namespace IxnoTec.WindowsAzure.Diagnostics
         /// <returns>A new instance of an <see cref="ITrace"/> implementation.</returns>
         public ITrace Create()
         {
-            // A null switch always fails the argument check in Create(string), so this overload
-            // always throws ArgumentNullException.
-            return this.Create((string)null);
+            // With no switch given, the trace takes the wildcard switch, so it follows the default.
+            return this.Create(WindowsAzureTraceSwitchProvider.TraceSwitchWildcard.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>

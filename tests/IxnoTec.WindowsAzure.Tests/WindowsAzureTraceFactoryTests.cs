@@ -19,6 +19,7 @@ namespace IxnoTec.WindowsAzure.Tests
                 ITrace byName = factory.Create(" Orders.Billing ");
                 ITrace byType = factory.Create(typeof(WindowsAzureTraceFactoryTests));
                 ITrace other = factory.Create("Shipping");
+                ITrace unkeyed = factory.Create();
 
                 Assert.Equal("Orders.Billing", byName.Switch);
                 Assert.True(byName.VerboseEnabled);
@@ -26,6 +27,8 @@ namespace IxnoTec.WindowsAzure.Tests
                 Assert.False(byType.InformationEnabled);
                 Assert.True(other.ErrorEnabled);
                 Assert.False(other.WarningEnabled);
+                Assert.True(unkeyed.ErrorEnabled);
+                Assert.False(unkeyed.WarningEnabled);
             }
         }
 
@@ -34,7 +37,6 @@ namespace IxnoTec.WindowsAzure.Tests
         {
             using (var factory = new WindowsAzureTraceFactory(new RoleEnvironmentWrapper()))
             {
-                Assert.Throws<ArgumentNullException>(() => factory.Create());
                 Assert.Throws<ArgumentNullException>(() => factory.Create((Type)null));
                 Assert.Throws<ArgumentOutOfRangeException>(() => factory.Create("  "));
             }

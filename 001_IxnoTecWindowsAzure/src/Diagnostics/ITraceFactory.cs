@@ -9,6 +9,6 @@ namespace IxnoTec.WindowsAzure.Diagnostics
     {
         ITrace Create(Type toLogFor);
 
-        ITrace Create(string @switch = null);
+        ITrace Create(string @switch = "*");
     }
 }

@@ -41,9 +41,10 @@ namespace IxnoTec.WindowsAzure.Diagnostics.Helper
 
         /// <summary>
         /// A null or whitespace switch name is rejected. Only a real name reaches the tracer,
-        /// because the name is what the level is looked up by.
+        /// because the name is what the level is looked up by. With no argument the wildcard
+        /// switch "*" is taken, so the tracer follows the default level.
         /// </summary>
-        public ITrace Create(string @switch = null)
+        public ITrace Create(string @switch = "*")
         {
             if (@switch == null)
             {
